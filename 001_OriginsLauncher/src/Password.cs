@@ -1,5 +1,5 @@
 using MetroFramework.Forms;
-using OriginsLauncher.Lib.Helper;
+using OriginsLauncher.Lib;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -15,6 +15,8 @@ namespace OriginsLauncher
         private MetroFramework.Controls.MetroTextBox mtbPassword;
 
         private MetroFramework.Controls.MetroButton mbtnOk;
+
+        private static Lib.Classes.OriginsLauncherLanguage Language => Helper.Language;
 
         public string PasswordEntered
         {

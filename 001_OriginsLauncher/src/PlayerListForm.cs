@@ -2,7 +2,7 @@ using MetroFramework;
 using MetroFramework.Components;
 using MetroFramework.Forms;
 using OriginsLauncher.Lib.Classes;
-using OriginsLauncher.Lib.Helper;
+using ServerInfoQuery = OriginsLauncher.Lib.Classes.ServerInfoQuery;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -27,6 +27,8 @@ namespace OriginsLauncher
         private MetroFramework.Controls.MetroLabel lblServerName;
 
         private SplitContainer scPlayersForm;
+
+        private static OriginsLauncherLanguage Language => Lib.Helper.Language;
 
         public PlayerListForm(Server server)
         {

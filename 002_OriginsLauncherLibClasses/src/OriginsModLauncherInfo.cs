@@ -30,6 +30,8 @@ namespace OriginsLauncher.Lib.Classes
 
         public String OriginsModTorrentFileName = "";
 
+        public String BattleyeUrl = "";
+
         public List<String> LauncherLanguages = new List<string>()
         {
 	        "en","de","ru"

@@ -1,0 +1,208 @@
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace MetroFramework.Controls
+{
+    public class MetroLabel : Label, IMetroControl
+    {
+        private MetroThemeStyle theme;
+        private MetroLabelSize fontSize = MetroLabelSize.Medium;
+        private MetroLabelWeight fontWeight = MetroLabelWeight.Light;
+
+        public MetroLabel()
+        {
+            setFont();
+        }
+
+        public MetroColorStyle Style { get; set; }
+        public bool UseCustomBackColor { get; set; }
+        public bool UseCustomForeColor { get; set; }
+
+        public MetroThemeStyle Theme
+        {
+            get { return theme; }
+            set { theme = value; MetroPaint.Apply(this, value, UseCustomBackColor, UseCustomForeColor); }
+        }
+
+        public MetroLabelSize FontSize
+        {
+            get { return fontSize; }
+            set { fontSize = value; setFont(); }
+        }
+
+        public MetroLabelWeight FontWeight
+        {
+            get { return fontWeight; }
+            set { fontWeight = value; setFont(); }
+        }
+
+        private void setFont()
+        {
+            Font = MetroPaint.Font(fontSize == MetroLabelSize.Small ? 12 : fontSize == MetroLabelSize.Medium ? 14 : 18, fontWeight == MetroLabelWeight.Bold);
+        }
+    }
+
+    public class MetroTextBox : TextBox, IMetroControl
+    {
+        private MetroThemeStyle theme;
+
+        public MetroColorStyle Style { get; set; }
+        public bool UseSelectable { get; set; }
+
+        public MetroThemeStyle Theme
+        {
+            get { return theme; }
+            set { theme = value; MetroPaint.Apply(this, value, false, false); }
+        }
+    }
+
+    public class MetroButton : Button, IMetroControl
+    {
+        private MetroThemeStyle theme;
+        private MetroButtonSize fontSize = MetroButtonSize.Small;
+
+        public MetroButton()
+        {
+            FlatStyle = FlatStyle.Flat;
+            Font = MetroPaint.Font(11, true);
+        }
+
+        public MetroColorStyle Style { get; set; }
+        public bool UseSelectable { get; set; }
+
+        public MetroThemeStyle Theme
+        {
+            get { return theme; }
+            set { theme = value; MetroPaint.Apply(this, value, false, false); }
+        }
+
+        public MetroButtonSize FontSize
+        {
+            get { return fontSize; }
+            set { fontSize = value; Font = MetroPaint.Font(value == MetroButtonSize.Small ? 11 : value == MetroButtonSize.Medium ? 13 : 16, true); }
+        }
+    }
+
+    public class MetroCheckBox : CheckBox, IMetroControl
+    {
+        private MetroThemeStyle theme;
+
+        public MetroColorStyle Style { get; set; }
+        public bool UseSelectable { get; set; }
+        public bool UseCustomBackColor { get; set; }
+
+        public MetroThemeStyle Theme
+        {
+            get { return theme; }
+            set { theme = value; MetroPaint.Apply(this, value, UseCustomBackColor, false); }
+        }
+    }
+
+    public class MetroComboBox : ComboBox, IMetroControl
+    {
+        private MetroThemeStyle theme;
+
+        public MetroComboBox()
+        {
+            DropDownStyle = ComboBoxStyle.DropDownList;
+        }
+
+        public MetroColorStyle Style { get; set; }
+        public bool UseSelectable { get; set; }
+
+        public MetroThemeStyle Theme
+        {
+            get { return theme; }
+            set { theme = value; MetroPaint.Apply(this, value, false, false); }
+        }
+    }
+
+    public class MetroGrid : DataGridView, IMetroControl
+    {
+        private MetroThemeStyle theme;
+
+        public MetroColorStyle Style { get; set; }
+        public bool UseCustomBackColor { get; set; }
+
+        public MetroThemeStyle Theme
+        {
+            get { return theme; }
+            set
+            {
+                theme = value;
+                if (!UseCustomBackColor) BackgroundColor = MetroPaint.BackColor(value);
+            }
+        }
+    }
+
+    public class MetroTabControl : TabControl, IMetroControl
+    {
+        private MetroThemeStyle theme;
+        private MetroTabControlSize fontSize = MetroTabControlSize.Medium;
+        private MetroTabControlWeight fontWeight = MetroTabControlWeight.Light;
+
+        public MetroColorStyle Style { get; set; }
+        public bool UseSelectable { get; set; }
+
+        public MetroThemeStyle Theme
+        {
+            get { return theme; }
+            set { theme = value; MetroPaint.Apply(this, value, false, false); }
+        }
+
+        public MetroTabControlSize FontSize
+        {
+            get { return fontSize; }
+            set { fontSize = value; setFont(); }
+        }
+
+        public MetroTabControlWeight FontWeight
+        {
+            get { return fontWeight; }
+            set { fontWeight = value; setFont(); }
+        }
+
+        private void setFont()
+        {
+            Font = MetroPaint.Font(fontSize == MetroTabControlSize.Small ? 12 : fontSize == MetroTabControlSize.Medium ? 14 : 18, fontWeight == MetroTabControlWeight.Bold);
+        }
+    }
+
+    public class MetroTabPage : TabPage, IMetroControl
+    {
+        private MetroThemeStyle theme;
+
+        public MetroColorStyle Style { get; set; }
+        public bool UseCustomBackColor { get; set; }
+        public bool HorizontalScrollbarBarColor { get; set; }
+        public bool HorizontalScrollbarHighlightOnWheel { get; set; }
+        public int HorizontalScrollbarSize { get; set; }
+        public bool VerticalScrollbarBarColor { get; set; }
+        public bool VerticalScrollbarHighlightOnWheel { get; set; }
+        public int VerticalScrollbarSize { get; set; }
+
+        public MetroThemeStyle Theme
+        {
+            get { return theme; }
+            set { theme = value; MetroPaint.Apply(this, value, UseCustomBackColor, false); }
+        }
+    }
+
+    public class MetroProgressBar : ProgressBar, IMetroControl
+    {
+        public MetroColorStyle Style { get; set; }
+        public MetroThemeStyle Theme { get; set; }
+        public ContentAlignment TextAlign { get; set; }
+    }
+
+    public class MetroContextMenu : ContextMenuStrip, IMetroControl
+    {
+        public MetroContextMenu(IContainer container) : base(container)
+        {
+        }
+
+        public MetroColorStyle Style { get; set; }
+        public MetroThemeStyle Theme { get; set; }
+    }
+}
