@@ -207,7 +207,7 @@ namespace OriginsLauncher.Lib
 
         private static DataGridViewColumn imageColumn(string name, string property, string headerText)
         {
-            DataGridViewImageColumn column = new DataGridViewImageColumn { Name = name, DataPropertyName = property, HeaderText = headerText, SortMode = DataGridViewColumnSortMode.Programmatic };
+            DataGridViewImageColumn column = new DataGridViewImageColumn { Name = name, DataPropertyName = property, HeaderText = headerText, SortMode = DataGridViewColumnSortMode.Programmatic, AutoSizeMode = DataGridViewAutoSizeColumnMode.None, Width = 40 };
             // A server without password or players has no image: the cell stays empty.
             column.DefaultCellStyle.NullValue = null;
             return column;

@@ -158,7 +158,7 @@ namespace OriginsLauncher.Lib.Classes
                     // The Arma 2 OA prefix is stripped to match the torrent's relative paths. The
                     // match is case-sensitive, and any file under the mod folder not listed in the
                     // torrent is deleted.
-                    string newFileName = fileName.Replace(Helper.Settings.Arma2OAPath + "\\", "");
+                    string newFileName = fileName.Replace(Helper.Settings.Arma2OAPath + Path.DirectorySeparatorChar, "");
                     if (!torrentInfoFiles.Contains(newFileName))
                     {
                         Helper.LogInfo("Invalid File -> Delete: " + newFileName, "TorrentDownloader.threadProgress");

@@ -47,6 +47,11 @@ namespace MetroFramework.Controls
     {
         private MetroThemeStyle theme;
 
+        public MetroTextBox()
+        {
+            Font = MetroPaint.Font(12, false);
+        }
+
         public MetroColorStyle Style { get; set; }
         public bool UseSelectable { get; set; }
 
@@ -122,6 +127,13 @@ namespace MetroFramework.Controls
     {
         private MetroThemeStyle theme;
 
+        public MetroGrid()
+        {
+            // A grid that lists data has no row for new entries; Mono's grid also fails to size a
+            // column added beside that row.
+            AllowUserToAddRows = false;
+        }
+
         public MetroColorStyle Style { get; set; }
         public bool UseCustomBackColor { get; set; }
 
@@ -136,36 +148,23 @@ namespace MetroFramework.Controls
         }
     }
 
+    /// <summary>
+    /// FontSize and FontWeight are kept for the tab headers only, so that the pages keep their
+    /// own font.
+    /// </summary>
     public class MetroTabControl : TabControl, IMetroControl
     {
         private MetroThemeStyle theme;
-        private MetroTabControlSize fontSize = MetroTabControlSize.Medium;
-        private MetroTabControlWeight fontWeight = MetroTabControlWeight.Light;
 
         public MetroColorStyle Style { get; set; }
         public bool UseSelectable { get; set; }
+        public MetroTabControlSize FontSize { get; set; }
+        public MetroTabControlWeight FontWeight { get; set; }
 
         public MetroThemeStyle Theme
         {
             get { return theme; }
             set { theme = value; MetroPaint.Apply(this, value, false, false); }
-        }
-
-        public MetroTabControlSize FontSize
-        {
-            get { return fontSize; }
-            set { fontSize = value; setFont(); }
-        }
-
-        public MetroTabControlWeight FontWeight
-        {
-            get { return fontWeight; }
-            set { fontWeight = value; setFont(); }
-        }
-
-        private void setFont()
-        {
-            Font = MetroPaint.Font(fontSize == MetroTabControlSize.Small ? 12 : fontSize == MetroTabControlSize.Medium ? 14 : 18, fontWeight == MetroTabControlWeight.Bold);
         }
     }
 
