@@ -87,6 +87,19 @@ namespace MetroFramework.Controls
             get { return fontSize; }
             set { fontSize = value; Font = MetroPaint.Font(value == MetroButtonSize.Small ? 11 : value == MetroButtonSize.Medium ? 13 : 16, true); }
         }
+
+        /// <summary>
+        /// A flat button with its text centred on one line, as small as the button is.
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            e.Graphics.Clear(BackColor);
+            using (Pen pen = new Pen(ForeColor))
+            {
+                e.Graphics.DrawRectangle(pen, 0, 0, Width - 1, Height - 1);
+            }
+            TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
+        }
     }
 
     public class MetroCheckBox : CheckBox, IMetroControl
