@@ -133,8 +133,9 @@ namespace OriginsLauncher.Lib
         {
             get
             {
-                string file = Path.Combine(GetOriginsModPath(), "version.txt");
-                return OriginsInstalled && File.Exists(file) ? File.ReadAllText(file).Trim() : "0.0.0.0";
+                string mod = GetOriginsModPath();
+                string file = Path.Combine(mod, "version.txt");
+                return mod != ModNotFound && File.Exists(file) ? File.ReadAllText(file).Trim() : "0.0.0.0";
             }
         }
         #endregion
