@@ -171,7 +171,14 @@ namespace OriginsLauncher.Lib
 
         public static void OpenURL(string url)
         {
-            Process.Start(url);
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                Process.Start(new ProcessStartInfo("xdg-open", "\"" + url + "\"") { UseShellExecute = false });
+            }
+            else
+            {
+                Process.Start(url);
+            }
         }
         #endregion
 

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -17,6 +18,26 @@ namespace OriginsLauncher.Tests
             Assert.Equal("0 B", Helper.BytesToString(0));
             Assert.Equal("1.5 KB", Helper.BytesToString(1536));
             Assert.Equal("1 GB", Helper.BytesToString(1L << 30));
+        }
+
+        [Fact]
+        public void OpenURLHandsTheAddressToTheOpener()
+        {
+            string opened = Path.Combine(Folder, "opened.txt");
+            File.WriteAllText(Path.Combine(Folder, "xdg-open"), "#!/bin/sh\necho \"$1\" > '" + opened + "'\n");
+            Process.Start("chmod", "+x '" + Path.Combine(Folder, "xdg-open") + "'").WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", Folder + ":" + path);
+            try
+            {
+                Helper.OpenURL("http://127.0.0.1/donate?cmd=x&id=1");
+                WaitFor(() => File.Exists(opened) && File.ReadAllText(opened).Length > 0);
+                Assert.Equal("http://127.0.0.1/donate?cmd=x&id=1\n", File.ReadAllText(opened));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
         }
 
         [Fact]
