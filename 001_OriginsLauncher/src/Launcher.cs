@@ -886,7 +886,7 @@ namespace OriginsLauncher
                 cbLanguage.Items.Remove(item);
                 // The language file is deleted by name from the lang folder. The index set
                 // afterwards selects the last remaining item, and that reloads the language.
-                File.Delete("lang\\" + item + ".jsn");
+                File.Delete(Path.Combine("lang", item + ".jsn"));
                 cbLanguage.SelectedIndex = cbLanguage.Items.Count - 1;
             }
             catch (Exception ex)
