@@ -541,6 +541,8 @@ namespace OriginsLauncher
                     Helper.Settings.Save("settings.jsn");
                 }
 
+                // The download runs on the downloader's own thread, which only StopTorrent ends.
+                stopTorrent();
                 // Abort is used because the window is closing and this thread is not joined
                 // anywhere else.
                 if (torrentThread != null && torrentThread.IsAlive)
@@ -568,6 +570,12 @@ namespace OriginsLauncher
 
         private void grid_CellContentDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            // A header double-click sends RowIndex -1, which connectToServer would take as the
+            // selected row.
+            if (e.RowIndex == -1)
+            {
+                return;
+            }
             connectToServer(sender, e.RowIndex);
         }
 
@@ -993,6 +1001,7 @@ namespace OriginsLauncher
                     };
                     p.StartInfo = psi;
                     p.Start();
+                    p.Dispose();
                 }
             }       
         }

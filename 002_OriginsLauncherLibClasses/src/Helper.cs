@@ -257,11 +257,24 @@ namespace OriginsLauncher.Lib
                 }
                 Thread.Sleep(100);
             }
-            window.Invoke(new MethodInvoker(delegate
+            try
             {
-                gridLists[grid] = list;
-                grid.DataSource = list;
-            }));
+                window.Invoke(new MethodInvoker(delegate
+                {
+                    gridLists[grid] = list;
+                    grid.DataSource = list;
+                }));
+            }
+            catch (ObjectDisposedException)
+            {
+                // The window closed after the check above.
+                return;
+            }
+            catch (InvalidOperationException)
+            {
+                // Its handle was destroyed after the check above.
+                return;
+            }
             if (callback != null)
             {
                 callback();

@@ -94,11 +94,22 @@ namespace OriginsLauncher.Lib.Classes
             {
                 if (!((DataGridView)grid).IsDisposed)
                 {
-                    ((DataGridView)grid).Invoke(new MethodInvoker(delegate
+                    try
                     {
-                        ((DataGridView)grid).Update();
-                        ((DataGridView)grid).Refresh();
-                    }));
+                        ((DataGridView)grid).Invoke(new MethodInvoker(delegate
+                        {
+                            ((DataGridView)grid).Update();
+                            ((DataGridView)grid).Refresh();
+                        }));
+                    }
+                    catch (ObjectDisposedException)
+                    {
+                        // The window closed after the check above.
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        // Its handle was destroyed after the check above.
+                    }
                 }
             }
         }

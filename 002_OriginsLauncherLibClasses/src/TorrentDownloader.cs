@@ -48,6 +48,8 @@ namespace OriginsLauncher.Lib.Classes
                 mpbStatus = progressBar;
                 // The download starts as soon as the object is built. StartTorrent runs on this
                 // thread, so every control update goes through Invoke.
+                //Run torrent.
+                this.TorrentRunning = true;
                 this.torrentProgressThread = new Thread(this.StartTorrent);
                 this.torrentProgressThread.Start();
             }
@@ -175,56 +177,71 @@ namespace OriginsLauncher.Lib.Classes
 
         public void StartTorrent()
         {
-            String fileName = Helper.GetArma2OAPath();
-            getTorrentHandle();
+            try
+            {
+                String fileName = Helper.GetArma2OAPath();
+                getTorrentHandle();
 
-            //Run torrent.
-            this.TorrentRunning = true;
+                //Set to pause...
+                this.handle.Pause();
+
+                //Wait until Torrentfile is set.
+                while (this.handle.TorrentFile == null && this.TorrentRunning)
+                {
+                    // TorrentFile stays null until the metadata from the URL arrives. This loop
+                    // polls until then or until StopTorrent clears the flag.
+                    System.Threading.Thread.Sleep(500);
+                }
+                if (!this.TorrentRunning)
+                {
+                    return;
+                }
             
 
-            //Set to pause...
-            this.handle.Pause();
+                TorrentInfo info = this.handle.TorrentFile;
+                // Stray files are removed while the torrent is still paused, before it resumes
+                // and checks or writes files.
+                checkFiles(info);
 
-            //Wait until Torrentfile is set.
-            while (this.handle.TorrentFile == null)
-            {
-                // TorrentFile stays null until the metadata from the URL arrives. This loop polls
-                // with no time limit.
-                System.Threading.Thread.Sleep(500);
+                this.handle.Resume();
+				// Runs until StopTorrent clears the flag, refreshing the status once per second, so
+				// stopping can take up to a second.
+				while (this.TorrentRunning)
+				{
+					TorrentStatus status = this.handle.GetStatus();
+
+                    writeState(status);
+                    System.Threading.Thread.Sleep(1000);
+				}
+
+                // "Download Complete" is shown only when progress is exactly 1.
+                if (mlStatus != null && this.handle.GetStatus().Progress == 1)
+                {
+                    mlStatus.Invoke(
+                        new MethodInvoker(() => 
+                        {
+                            mlStatus.Text = Helper.Language.DownloadComplete;
+                        }));
+                }
             }
-            
-
-            TorrentInfo info = this.handle.TorrentFile;
-            // Stray files are removed while the torrent is still paused, before it resumes and
-            // checks or writes files.
-            checkFiles(info);
-
-            this.handle.Resume();
-			// Runs until StopTorrent clears the flag, refreshing the status once per second, so
-			// stopping can take up to a second.
-			while (this.TorrentRunning)
-			{
-				TorrentStatus status = this.handle.GetStatus();
-
-                writeState(status);
-                System.Threading.Thread.Sleep(1000);
-			}
-
-            // "Download Complete" is shown only when progress is exactly 1.
-            if (mlStatus != null && this.handle.GetStatus().Progress == 1)
+            catch (Exception ex)
             {
-                mlStatus.Invoke(
-                    new MethodInvoker(() => 
-                    {
-                        mlStatus.Text = Helper.Language.DownloadComplete;
-                    }));
+                Helper.LogError(ex, "TorrentDownloader.StartTorrent");
             }
-
-            // The session is disposed and nulled so the next start builds a fresh one through
-            // Session.
-            handle.Dispose();
-            this._session.Dispose();
-            this._session = null;
+            finally
+            {
+                // The session is disposed and nulled so the next start builds a fresh one through
+                // Session.
+                if (this.handle != null)
+                {
+                    handle.Dispose();
+                }
+                if (this._session != null)
+                {
+                    this._session.Dispose();
+                    this._session = null;
+                }
+            }
         }
         #endregion
     }

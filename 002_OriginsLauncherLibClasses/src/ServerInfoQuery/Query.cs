@@ -96,12 +96,15 @@ namespace OriginsLauncher.Lib.Classes.ServerInfoQuery
 
             // With newsocket, each call owns its socket and disposes it afterwards, so parallel
             // server queries do not read each other's replies.
-            ServerInfo result = new Query(server, socket).GetInfo();
-
-            if (newsocket)
-                socket.Dispose();
-
-            return result;
+            try
+            {
+                return new Query(server, socket).GetInfo();
+            }
+            finally
+            {
+                if (newsocket)
+                    socket.Dispose();
+            }
         }
 
         public static ServerPlayers Players(Server server)
