@@ -68,7 +68,7 @@ namespace OriginsLauncher
             this.mtpSettings = new MetroFramework.Controls.MetroTabPage();
             this.mcbnopause = new MetroFramework.Controls.MetroCheckBox();
             this.mbtnArma2OAPath = new MetroFramework.Controls.MetroButton();
-            this.mtbnArma2Path = new MetroFramework.Controls.MetroButton();
+            this.mbtnArma2Path = new MetroFramework.Controls.MetroButton();
             this.mbtnSteamPath = new MetroFramework.Controls.MetroButton();
             this.mlSteamPath = new MetroFramework.Controls.MetroLabel();
             this.mtbSteamPath = new MetroFramework.Controls.MetroTextBox();
@@ -682,7 +682,7 @@ namespace OriginsLauncher
             // 
             this.mtpSettings.Controls.Add(this.mcbnopause);
             this.mtpSettings.Controls.Add(this.mbtnArma2OAPath);
-            this.mtpSettings.Controls.Add(this.mtbnArma2Path);
+            this.mtpSettings.Controls.Add(this.mbtnArma2Path);
             this.mtpSettings.Controls.Add(this.mbtnSteamPath);
             this.mtpSettings.Controls.Add(this.mlSteamPath);
             this.mtpSettings.Controls.Add(this.mtbSteamPath);
@@ -737,15 +737,15 @@ namespace OriginsLauncher
             this.mbtnArma2OAPath.UseSelectable = true;
             this.mbtnArma2OAPath.Click += new System.EventHandler(this.mbtnArma2OAPath_Click);
             // 
-            // mtbnArma2Path
+            // mbtnArma2Path
             // 
-            this.mtbnArma2Path.Location = new System.Drawing.Point(716, 36);
-            this.mtbnArma2Path.Name = "mtbnArma2Path";
-            this.mtbnArma2Path.Size = new System.Drawing.Size(21, 19);
-            this.mtbnArma2Path.TabIndex = 19;
-            this.mtbnArma2Path.Text = "...";
-            this.mtbnArma2Path.UseSelectable = true;
-            this.mtbnArma2Path.Click += new System.EventHandler(this.mtbnArma2Path_Click);
+            this.mbtnArma2Path.Location = new System.Drawing.Point(716, 36);
+            this.mbtnArma2Path.Name = "mbtnArma2Path";
+            this.mbtnArma2Path.Size = new System.Drawing.Size(21, 19);
+            this.mbtnArma2Path.TabIndex = 19;
+            this.mbtnArma2Path.Text = "...";
+            this.mbtnArma2Path.UseSelectable = true;
+            this.mbtnArma2Path.Click += new System.EventHandler(this.mbtnArma2Path_Click);
             // 
             // mbtnSteamPath
             // 
@@ -1067,7 +1067,7 @@ namespace OriginsLauncher
         private System.Windows.Forms.PictureBox pbSteam;
         private MetroFramework.Controls.MetroButton mbtnRefreshAll;
         private MetroFramework.Controls.MetroButton mbtnArma2OAPath;
-        private MetroFramework.Controls.MetroButton mtbnArma2Path;
+        private MetroFramework.Controls.MetroButton mbtnArma2Path;
         private MetroFramework.Controls.MetroButton mbtnSteamPath;
         private System.Windows.Forms.FolderBrowserDialog fbdSettings;
         private System.Windows.Forms.OpenFileDialog ofdSettings;

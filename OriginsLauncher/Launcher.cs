@@ -869,13 +869,13 @@ namespace OriginsLauncher
                 NewLanguage newLang = new NewLanguage();
                 if (newLang.ShowDialog() == DialogResult.OK)
                 {
-                    string langauageName = newLang.mtbLanguage.Text;
-                    Language language = new Language(langauageName);
+                    string languageName = newLang.mtbLanguage.Text;
+                    Language language = new Language(languageName);
                     if (language.ShowDialog() == DialogResult.OK)
                     {
                         // The new language is added to the list only if the editor dialog closes
                         // with OK; it then becomes the selected language.
-                        cbLanguage.Items.Add(langauageName);
+                        cbLanguage.Items.Add(languageName);
                         cbLanguage.SelectedIndex = cbLanguage.Items.Count - 1;
                     }
                 }
@@ -1078,7 +1078,7 @@ namespace OriginsLauncher
                 mtbSteamPath.Text = ofdSettings.FileName;
             }
         }
-        private void mtbnArma2Path_Click(object sender, EventArgs e)
+        private void mbtnArma2Path_Click(object sender, EventArgs e)
         {
             if (Helper.GetArma2Path() != "Arma 2 not found!")
             {

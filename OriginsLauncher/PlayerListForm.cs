@@ -41,16 +41,16 @@ namespace OriginsLauncher
             // This is a separate list sorted by Kills, highest first. The grid binds to it, not to
             // server.PlayerList.
             this.players = (
-                from el in server.PlayerList
-                orderby el.Kills descending
-                select el).ToList<ServerInfoQuery.Player>();
+                from player in server.PlayerList
+                orderby player.Kills descending
+                select player).ToList<ServerInfoQuery.Player>();
             this.init();
         }
 
         private void init()
         {
-            Color color = ColorTranslator.FromHtml("#444444");
-            Color white = Color.White;
+            Color backColor = ColorTranslator.FromHtml("#444444");
+            Color foreColor = Color.White;
             string serverName = this.server.ServerName;
             this.Text = Language.Players;
             // Panel1 starts at 45 px and grows 15 px for each inserted line break.
@@ -72,17 +72,17 @@ namespace OriginsLauncher
             this.scPlayersForm.Panel1MinSize = panel1MinSize;
             this.lblServerName.UseCustomBackColor = true;
             this.lblServerName.UseCustomForeColor = true;
-            this.lblServerName.ForeColor = white;
+            this.lblServerName.ForeColor = foreColor;
             this.lblServerName.BackColor = ColorTranslator.FromHtml("#111111");
             this.lblServerName.FontWeight = MetroLabelWeight.Bold;
             this.lblServerName.FontSize = MetroLabelSize.Small;
             // This runs after the text and font are set, because the label auto-sizes to them
             // before being centered.
-            int num = this.scPlayersForm.Panel1.Width / 2 - this.lblServerName.Width / 2;
-            this.lblServerName.Location = new Point(num, 0);
+            int left = this.scPlayersForm.Panel1.Width / 2 - this.lblServerName.Width / 2;
+            this.lblServerName.Location = new Point(left, 0);
             // The style must come first: it turns off AutoGenerateColumns before initGrid sets
             // DataSource. Otherwise every Player property would get its own column.
-            this.initGridStyle(color, white);
+            this.initGridStyle(backColor, foreColor);
             this.initGrid();
         }
 
@@ -90,7 +90,7 @@ namespace OriginsLauncher
         {
             // This drops any existing columns, so only Name and Kills are shown.
             this.gridPlayers.Columns.Clear();
-            DataGridViewTextBoxColumn dataGridViewTextBoxColumn = new DataGridViewTextBoxColumn()
+            DataGridViewTextBoxColumn nameColumn = new DataGridViewTextBoxColumn()
             {
                 Name = "PlayerName",
                 DataPropertyName = "Name",
@@ -99,7 +99,7 @@ namespace OriginsLauncher
                 AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill,
                 SortMode = DataGridViewColumnSortMode.Automatic
             };
-            DataGridViewTextBoxColumn dataGridViewTextBoxColumn1 = new DataGridViewTextBoxColumn()
+            DataGridViewTextBoxColumn scoreColumn = new DataGridViewTextBoxColumn()
             {
                 Name = "Score",
                 DataPropertyName = "Kills",
@@ -108,8 +108,8 @@ namespace OriginsLauncher
                 AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells,
                 SortMode = DataGridViewColumnSortMode.Automatic
             };
-            this.gridPlayers.Columns.Add(dataGridViewTextBoxColumn);
-            this.gridPlayers.Columns.Add(dataGridViewTextBoxColumn1);
+            this.gridPlayers.Columns.Add(nameColumn);
+            this.gridPlayers.Columns.Add(scoreColumn);
             this.gridPlayers.DataSource = this.players;
         }
 

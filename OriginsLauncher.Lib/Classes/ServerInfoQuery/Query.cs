@@ -192,8 +192,8 @@ namespace OriginsLauncher.Lib.Classes.ServerInfoQuery
         public byte[] _data;
         public Type _type;
 
-        public Request(Type _type)
-            : this(_type, new byte[] { })
+        public Request(Type type)
+            : this(type, new byte[] { })
         {
 
         }
@@ -206,29 +206,29 @@ namespace OriginsLauncher.Lib.Classes.ServerInfoQuery
 
         public byte[] outputAsBytes()
         {
-            byte[] temp = new byte[0];
+            byte[] header = new byte[0];
 
             switch (_type)
             {
                 case Type.INFO:
-                    temp = new byte[] {
+                    header = new byte[] {
                     0xFF, 0xFF, 0xFF, 0xFF, 0x54, 
                     0x53, 0x6F, 0x75, 0x72, 0x63, 0x65, 0x20, 0x45, 0x6E, 0x67, 0x69, 0x6E, 0x65, 0x20, 0x51, 0x75, 0x65, 0x72, 0x79, 0x00 };
                     break;
                 case Type.PLAYERS_CHALLENGE:
-                    temp = new byte[] { 0xFF, 0xFF, 0xFF, 0xFF, 0x55, 0xFF, 0xFF, 0xFF, 0xFF };
+                    header = new byte[] { 0xFF, 0xFF, 0xFF, 0xFF, 0x55, 0xFF, 0xFF, 0xFF, 0xFF };
                     break;
 
                 case Type.PLAYERS:
-                    temp = new byte[] { 0xFF, 0xFF, 0xFF, 0xFF, 0x55 };
+                    header = new byte[] { 0xFF, 0xFF, 0xFF, 0xFF, 0x55 };
                     break;
             }
 
             // The packet is the fixed header for its type followed by _data, which is empty except
             // for the players request.
-            byte[] output = new byte[temp.Length + _data.Length];
-            Buffer.BlockCopy(temp, 0, output, 0, temp.Length);
-            Buffer.BlockCopy(_data, 0, output, temp.Length, _data.Length);
+            byte[] output = new byte[header.Length + _data.Length];
+            Buffer.BlockCopy(header, 0, output, 0, header.Length);
+            Buffer.BlockCopy(_data, 0, output, header.Length, _data.Length);
 
             return output;
         }
