@@ -230,12 +230,11 @@ namespace OriginsLauncher
 
                 foreach (MetroGrid metroGrid in new[] { gridServer, gridFavorites })
                 {
-                    DataGridView grid = metroGrid;
                     // Columns are rebuilt on every language change so that header texts follow the
                     // new language. AutoGenerateColumns is false, so the rows bind only to these
                     // columns.
-                    grid.Columns.Clear();
-                    grid.Columns.AddRange(Helper.GetColumns().ToArray());
+                    metroGrid.Columns.Clear();
+                    metroGrid.Columns.AddRange(Helper.GetColumns().ToArray());
                 }
 
                 mlOriginsMod.Text = String.Format(Helper.Language.OriginsModVersion, Helper.LauncherInfo.OriginsModVersion);
@@ -525,7 +524,7 @@ namespace OriginsLauncher
         {
             try
             {
-                if (Helper.Settings != null && this != null)
+                if (Helper.Settings != null)
                 {
                     Helper.Settings.WindowLocation = Location;
                     Helper.Settings.WindowSize = Size;
@@ -997,7 +996,7 @@ namespace OriginsLauncher
                     ProcessStartInfo psi = new ProcessStartInfo
                     {
                         FileName = @"OriginsLauncher.Updater.exe",
-                        WorkingDirectory = Path.Combine(Directory.GetCurrentDirectory())
+                        WorkingDirectory = Directory.GetCurrentDirectory()
                     };
                     p.StartInfo = psi;
                     p.Start();

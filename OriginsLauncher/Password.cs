@@ -32,7 +32,7 @@ namespace OriginsLauncher
             // These runtime captions replace the English text set in InitializeComponent, so they
             // must run after it.
             this.Text = Language.Password;
-            this.mlPassword.Text = string.Concat(Language.Password, ":");
+            this.mlPassword.Text = Language.Password + ":";
             this.mbtnOk.Text = Language.Connect;
         }
 

@@ -43,7 +43,7 @@ namespace OriginsLauncher
             this.players = (
                 from player in server.PlayerList
                 orderby player.Kills descending
-                select player).ToList<ServerInfoQuery.Player>();
+                select player).ToList();
             this.init();
         }
 
@@ -66,7 +66,7 @@ namespace OriginsLauncher
                     panel1MinSize += 15;
                 }
             }
-            this.lblServerName.Text = string.Concat(new string[] { Language.Players, ":", Environment.NewLine, serverName, Environment.NewLine });
+            this.lblServerName.Text = Language.Players + ":" + Environment.NewLine + serverName + Environment.NewLine;
             // Panel1 is the fixed panel, so this minimum keeps long wrapped names from being
             // clipped.
             this.scPlayersForm.Panel1MinSize = panel1MinSize;

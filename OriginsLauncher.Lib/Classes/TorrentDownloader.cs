@@ -39,7 +39,6 @@ namespace OriginsLauncher.Lib.Classes
         {
             try
             {
-                String currentDir = Environment.CurrentDirectory;
                 downloadsPath = Helper.GetArma2OAPath();
                 if (!System.IO.Directory.Exists(downloadsPath) && downloadsPath != null)
                     System.IO.Directory.CreateDirectory(downloadsPath);
@@ -71,7 +70,7 @@ namespace OriginsLauncher.Lib.Classes
                 {
                     this._session = new Ragnar.Session();
                     SessionSettings sessionSettings = this._session.QuerySettings();
-                    sessionSettings.UserAgent = "Origins Mod Launcher / " + Application.ProductVersion.ToString();
+                    sessionSettings.UserAgent = "Origins Mod Launcher / " + Application.ProductVersion;
                     sessionSettings.AlwaysSendUserAgent = true;
                     sessionSettings.AnonymousMode = false;
                     sessionSettings.AllowMultipleConnectionsPerIP = true;
@@ -179,7 +178,6 @@ namespace OriginsLauncher.Lib.Classes
         {
             try
             {
-                String fileName = Helper.GetArma2OAPath();
                 getTorrentHandle();
 
                 //Set to pause...

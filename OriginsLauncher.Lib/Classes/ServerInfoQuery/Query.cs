@@ -128,7 +128,7 @@ namespace OriginsLauncher.Lib.Classes.ServerInfoQuery
             this.socket.ReceiveTimeout = receiveTimeout;
 
             // Destination endpoint
-            IPEndPoint destination = new IPEndPoint(IPAddress.Parse(server.IP), Convert.ToInt32(server.SteamPort));
+            IPEndPoint destination = new IPEndPoint(IPAddress.Parse(server.IP), server.SteamPort);
 
             // Sends to the server's query port, not its game port.
             try
