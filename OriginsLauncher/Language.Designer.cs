@@ -20,7 +20,7 @@ namespace OriginsLauncher
             base.Dispose(disposing);
         }
 
-        #region Загальні положення
+        #region Windows Form Designer generated code
 
         /// <summary>
         /// Required method for Designer support - do not modify

@@ -54,7 +54,7 @@ namespace OriginsLauncher.Lib.Classes
             }
             catch (Exception ex)
             {
-                Helper.LogError(ex, "TorrentHelper.Constructor");
+                Helper.LogError(ex, "TorrentDownloader.Constructor");
             }
         }
 
@@ -162,7 +162,7 @@ namespace OriginsLauncher.Lib.Classes
                     string newFileName = fileName.Replace(Helper.Settings.Arma2OAPath + Path.DirectorySeparatorChar, "");
                     if (!torrentInfoFiles.Contains(newFileName))
                     {
-                        Helper.LogInfo("Invalid File -> Delete: " + newFileName, "TorrentDownloader.threadProgress");
+                        Helper.LogInfo("Invalid File -> Delete: " + newFileName, "TorrentDownloader.checkFiles");
                         File.Delete(fileName);
                     }
                 }
